@@ -1,0 +1,8 @@
+using UnityEngine;
+
+internal class CurryBeefFlag
+{
+    public CurryBeefFlag()
+    {
+    }
+}
