@@ -6,12 +6,13 @@ public class FormingKumoGenerator : MonoBehaviour
     public static bool isFormingKumoing;
     public static GameObject player = null;
     public bool IsSleeping;
-    public Rigidbody2D rb = player.GetComponent<Rigidbody2D>();
+    public Rigidbody2D rb;
 
 
     // Start is called before the first frame update
     void Start()
     {
+        rb = player.GetComponent<Rigidbody2D>();
         isFormingKumoing = false;
         Debug.Log(player.GetComponent<Rigidbody2D>().IsSleeping());
 

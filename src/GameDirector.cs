@@ -58,6 +58,9 @@ public class GameDirector : MonoBehaviour
             resulting.SetActive(true);
             //プレイヤーのスターカウント
             counterStar.GetComponent<Text>().text = "" + PlayerController._StarCount;
+            counterHeart.GetComponent<Text>().text = "" + PlayerController._HeartCount;
+            counterLightning.GetComponent<Text>().text = "" + PlayerController._LightningCount;
+            counterOtherItem.GetComponent<Text>().text = "" + SpeedUpController._OtherItemCount;
 
         }
         else if(!PlayerController.isGameOver)

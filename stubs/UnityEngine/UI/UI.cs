@@ -1,0 +1,22 @@
+// Stand-in for Unity's UI package (not the package): the widgets keep their text, colour and fill.
+namespace UnityEngine.UI
+{
+    public class Graphic : Behaviour
+    {
+        public Color color = new Color(1, 1, 1, 1);
+    }
+
+    public class Text : Graphic
+    {
+        public string text = "";
+    }
+
+    public class Image : Graphic
+    {
+        public float fillAmount = 1;
+    }
+
+    public class Button : Behaviour
+    {
+    }
+}
