@@ -57,11 +57,9 @@ namespace UnityEngine
             return null;
         }
 
-        public T AddComponent<T>() where T : Component, new() => Attach(new T());
-
-        T Attach<T>(T c) where T : Component
+        public T AddComponent<T>() where T : Component, new()
         {
-            c.gameObject = this;
+            var c = new T { gameObject = this };
             components.Add(c);
             if (inScene && activeSelf && c is MonoBehaviour mb) mb.Send("Awake");
             return c;
