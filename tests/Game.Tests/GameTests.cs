@@ -182,8 +182,9 @@ public class GameTests : SceneTest
     [Fact]
     public void StandingStillBringsACloudWhoseBoltsHurt()
     {
-        Player(5.8f);
+        // the generator may come before the player in a scene
         Scenes.Add<FormingKumoGenerator>("FormingKumoGenerator").FormingKumoPrefab = Scenes.Cloud();
+        Player(5.8f);
         Engine.Run(7.9f);
         Assert.Null(Find("formingKumo(Clone)"));
         Engine.Run(2.2f);

@@ -21,6 +21,7 @@ public abstract class SceneTest
         SpeedUpController.isSpeedUp = false;
         SpeedUpController._OtherItemCount = 0;
         CurryFxGenerator.isCurrySpawn = false;
+        FormingKumoGenerator.player = null;
         UnityEngine.Random.InitState(7);
         Application.targetFrameRate = 60;
     }
