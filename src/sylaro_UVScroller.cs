@@ -17,7 +17,7 @@ public class sylaro_UVScroller : MonoBehaviour
 		timeWentY += Time.deltaTime * speedY;
 		timeWentX += Time.deltaTime * speedX;
 		// Offsets grow every frame. At speedY 0.5 the texture moves half its height per second.
-		// Renderer.material acts on this object's own material instance.
-		myrender.material.SetTextureOffset ("_MainTex", new Vector2(timeWentX, timeWentY));
+		// Renderer.materials acts on this object's own material instances; the slot picks which one scrolls.
+		myrender.materials[targetMaterialSlot].SetTextureOffset ("_MainTex", new Vector2(timeWentX, timeWentY));
 	}
 }

@@ -56,7 +56,9 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        public Material material = new Material();
+        public Material[] materials = { new Material() };
+
+        public Material material { get => materials[0]; set => materials[0] = value; }
     }
 
     public class SpriteRenderer : Renderer
