@@ -11,7 +11,7 @@ public class AhiruController : MonoBehaviour
     {
         // Methods are found by string name, so renaming Stoppin, InstaAhiru or TurnOff fails
         // silently.
-        InvokeRepeating("Stoppin", 5.0f, spanAhiru);
+        Invoke("Stoppin", 5.0f);
     }
 
     void Update()
@@ -22,6 +22,8 @@ public class AhiruController : MonoBehaviour
     void Stoppin()
     {
         ahiruChan.SetActive (true);
+        // The next duck comes after spanAhiru, which each egg sets anew.
+        Invoke("Stoppin", spanAhiru);
         // The egg drops 0.8 s after the duck shows, and the duck hides 1.1 s after that.
         Invoke("InstaAhiru", 0.8f);
 

@@ -11,7 +11,7 @@ public class BirdyController : MonoBehaviour
         spanHeart = UnityEngine.Random.Range(1.0f, 2.6f);
         delayHeart = UnityEngine.Random.Range(0.5f, 2.6f);
         // Hearts start 0.5 to 2.6 s after the bird appears, then repeat every 1 to 2.6 s.
-        InvokeRepeating("InstaHeart", delayHeart, spanHeart);
+        Invoke("InstaHeart", delayHeart);
     }
 
 
@@ -35,6 +35,7 @@ public class BirdyController : MonoBehaviour
         instance.transform.localPosition = new Vector3(this.transform.localPosition.x, this.transform.localPosition.y, 0);
         spanHeart = UnityEngine.Random.Range(1.0f, 2.6f);
         delayHeart = UnityEngine.Random.Range(0.5f, 2.6f);
+        Invoke("InstaHeart", spanHeart);
 
     }
 }
