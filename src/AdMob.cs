@@ -3,6 +3,8 @@ using GoogleMobileAds.Api;
 
 public class AdMob : MonoBehaviour
 {
+    private BannerView bannerView;
+
     // Start is called before the first frame update
     void Start()
     {
@@ -14,9 +16,15 @@ public class AdMob : MonoBehaviour
     {
         string adUnitId = "YOUR_AD_UNIT_ID";
 
-        BannerView bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+        bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
         AdRequest request = new AdRequest.Builder().Build();
         bannerView.LoadAd(request);
+    }
+
+    // The banner outlives the scene unless destroyed with it.
+    void OnDestroy()
+    {
+        bannerView.Destroy();
     }
 
 }

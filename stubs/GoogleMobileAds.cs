@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads plug-in (not the plug-in): no ad service is reached and no ad
-// is ever shown; LoadAd prints which banner was asked for and where.
+// is ever shown; LoadAd prints which banner was asked for and where, Destroy that it went.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -42,6 +42,8 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request) =>
             Console.WriteLine("ad: banner " + adSize + " requested at " + position + " for " + adUnitId + " (stand-in: no ad is shown)");
+
+        public void Destroy() => Console.WriteLine("ad: banner " + adUnitId + " destroyed");
     }
 
     public class AdFailedToLoadEventArgs : EventArgs { }
