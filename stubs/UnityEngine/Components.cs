@@ -58,7 +58,7 @@ namespace UnityEngine
     {
         public Material[] materials = { new Material() };
 
-        public Material material { get => materials[0]; set => materials[0] = value; }
+        public Material material => materials[0];
     }
 
     public class SpriteRenderer : Renderer
