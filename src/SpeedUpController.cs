@@ -55,7 +55,7 @@ public class SpeedUpController : MonoBehaviour {
 			_OtherItemCount += 1;
 
             //スター取得時に出るプリハブを生成、辞めちゃう生成先はスターの場所↓
-            GameObject prefab = (GameObject)Instantiate(SpeedUpText, new Vector3(transform.localPosition.x, 0, 0), transform.rotation);
+            GameObject prefab = Instantiate(SpeedUpText, new Vector3(transform.localPosition.x, 0, 0), transform.rotation);
             //生成したプレハブを取得→文字を変えるよーん
             TextMesh textMesh = prefab.GetComponent<TextMesh>();
             textMesh.text = "SPEED UP!";

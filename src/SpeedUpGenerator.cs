@@ -19,7 +19,7 @@ public class SpeedUpGenerator : MonoBehaviour {
 		// runs slightly over 5 s.
 		if(delta > span){//fpsを引っかけるように時間を図っていく
 			delta = 0;
-			GameObject go = Instantiate(speedUpPrefab) as GameObject;
+			GameObject go = Instantiate(speedUpPrefab);
 			float px = Random.Range(-6.26f,6.26f);
 			// Spawned above the screen at y = 17, anywhere in x from -6.26 to 6.26.
 			go.transform.position = new Vector3(px,17f,0);

@@ -21,7 +21,7 @@ public class StarGenerator : MonoBehaviour {
 
 		if(delta > span){//fpsを引っかけるように時間を図っていくS
 			delta = 0;
-			GameObject go = Instantiate(starPrefab) as GameObject;
+			GameObject go = Instantiate(starPrefab);
 			float px = Random.Range(-6.26f,6.26f);
 			// Spawned above the screen at y = 17.
 			go.transform.position = new Vector3(px,17f,0);

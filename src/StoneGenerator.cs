@@ -25,7 +25,7 @@ public class StoneGenerator : MonoBehaviour {
             if (delta > span)
             {//fpsを引っかけるように時間を図っていく
                 delta = 0;
-                GameObject go = Instantiate(FunsekiPrefab) as GameObject;
+                GameObject go = Instantiate(FunsekiPrefab);
                 float px = Random.Range(-6.26f, 6.26f);
                 // Spawned above the screen at y = 17.
                 go.transform.position = new Vector3(px, 17f, 0);
