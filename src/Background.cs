@@ -9,9 +9,9 @@ public class Background : MonoBehaviour
     void Update()
     {
         var player_pos = player.localPosition;
-        var a = 6f;
+        var playerRangeX = 6f;
         // Player x from -6 to 6 maps rate 1 to 0, so m_limit.x 12 puts x between 0 and -6.
-        var rate = 1 - Mathf.InverseLerp(-a, a, player_pos.x);
+        var rate = 1 - Mathf.InverseLerp(-playerRangeX, playerRangeX, player_pos.x);
         var x = Mathf.Lerp(-m_limit.x / 2, m_limit.x / 2, rate / 2);
 
         transform.localPosition = new Vector3(x, -2.6f, 0);

@@ -16,8 +16,8 @@ public class BackgroundBack : MonoBehaviour
 
         }
         var player_pos = player.localPosition;
-        var a = 6f;
-        var rate = 1 - Mathf.InverseLerp(-a, a, player_pos.x);
+        var playerRangeX = 6f;
+        var rate = 1 - Mathf.InverseLerp(-playerRangeX, playerRangeX, player_pos.x);
         // With m_limit.x 12, x runs from -0.83 to -5, so this layer moves less than Background's 0
         // to -6.
         var x = Mathf.Lerp(-m_limit.x / 2.4f, m_limit.x / 2.4f, rate / 2.4f);
