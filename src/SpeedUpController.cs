@@ -36,7 +36,7 @@ public class SpeedUpController : MonoBehaviour {
 		//画面外に出たら破壊す
 		if (transform.position.y < -9.5f) {
 
-			// This item leaves at y = -9.5, lower than the -3.4 used by the other falling items.
+			// This item leaves at y = -9.5, lower than the -3.4 used by stars, spices and stones.
 			Destroy (gameObject);
 
 		}

@@ -8,7 +8,7 @@ public class StoneController : MonoBehaviour {
     }
 
     /// <summary>
-    /// Fastest faller, at 0.32 units per frame. The 20.4-unit drop takes about 64 frames, roughly
+    /// Falls at 0.32 units per frame. The 20.4-unit drop takes about 64 frames, roughly
     /// 1.1 s at 60 fps.
     /// </summary>
     void Update()
